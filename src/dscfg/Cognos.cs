@@ -180,7 +180,7 @@ namespace Quatevex.ODBC.Cognos
 			base.Load (eDatabase, ver);
 			Package = DataSources.ReadAttribute (eDatabase, "package", null, false);
 			type = DataSources.ReadAttribute (eDatabase, "type", "", true);
-			IsDataModuleOracleBased = DataSources.ReadAttribute (eDatabase, "isDataModuleOracleBased", "", true) == "true"; 
+			IsDataModuleOracleBased = DataSources.ReadAttribute (eDatabase, "dm-isOracleBased", "", true) == "true"; 
 
 			XmlNodeList nlSchema = eDatabase.GetElementsByTagName ("dataSourceConnection");
 			for (var i = 0; i < nlSchema.Count; i++)

@@ -5,27 +5,20 @@ namespace Quatevex.ODBC.Tests
 {
     public class StartTests
     {
-        public const string Cognos = @"<dataSources version=""5.41"">
-  <server name=""Cognos"" type=""Cognos"" gateway=""http://localhost/gateway"" dispatcher=""http://localhost:9300/p2pd"" namespaces=""LDAP"" />
-</dataSources>";
-        public const string MicroStrategy = @"<dataSources version=""5.41"">
-  <server name=""MicroStrategy"" type=""MicroStrategy"" host=""localhost:8080"" loginModes=""Standard"" />
-</dataSources>";
-
         [Theory]
-        [InlineData(Cognos, "CognosServerDialog")]
-        [InlineData("<dataSources version=\"5.41\" />", "CognosServerDialog")]
-        [InlineData(MicroStrategy, "MicroStrategyServerDialog")]
-        public void Main_opens_the_dialog_of_the_servers_type(string dataSourceConfig, string dialog)
+        [InlineData("Cognos", "CognosServerDialog")]
+        [InlineData("none", "CognosServerDialog")]
+        [InlineData("MicroStrategy", "MicroStrategyServerDialog")]
+        public void Main_opens_the_dialog_of_the_servers_type(string server, string dialog)
         {
-            Ui.Home(dataSourceConfig);
+            Ui.Home(server == "Cognos" ? Ui.Cognos() : server == "none" ? "<dataSources version=\"5.41\" />" : Ui.MicroStrategy());
             Ui.Main(Ui.On(dialog, form => Ui.Click(form, "myCancelButton")));
         }
 
         [Fact]
         public void Main_keeps_only_the_first_of_two_servers_when_answered_Yes()
         {
-            string home = Ui.Home(MicroStrategy.Replace("</dataSources>", Cognos.Substring(Cognos.IndexOf("<server"))));
+            string home = Ui.Home(Ui.MicroStrategy().Replace("</dataSources>", Ui.Cognos().Substring(Ui.Cognos().IndexOf("<server"))));
             Ui.Main(
                 Ui.Box("Yes"),
                 Ui.On("CognosServerDialog", form => Ui.Click(form, "myOKButton")),

@@ -23,6 +23,18 @@ namespace Quatevex.ODBC.Tests
 
         public static readonly List<string> Messages = new List<string>();
 
+        public static string Cognos(string content = "")
+        {
+            return "<dataSources version=\"5.41\"><server name=\"Cognos\" type=\"Cognos\" gateway=\"http://localhost/gateway\" "
+                + "dispatcher=\"http://localhost:9300/p2pd\" namespaces=\"LDAP\">" + content + "</server></dataSources>";
+        }
+
+        public static string MicroStrategy(string content = "")
+        {
+            return "<dataSources version=\"5.41\"><server name=\"MicroStrategy\" type=\"MicroStrategy\" host=\"localhost:8080\" "
+                + "loginModes=\"Standard\">" + content + "</server></dataSources>";
+        }
+
         public static string Home(string dataSourceConfig)
         {
             string home = Path.Combine(Path.GetTempPath(), "ralvoza-" + Guid.NewGuid().ToString("N"), "home");

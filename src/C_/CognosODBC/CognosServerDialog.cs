@@ -375,6 +375,7 @@ namespace Quatevex.ODBC.Cognos {
                     this.packageSearchPathTextBox.Text = database.Package;
                     this.packageSearchPathIcon.Enabled = true;
                     this.isDataModuleOracleBased_Checkbox.Visible = database.type.Equals("datamodule");
+                    this.isDataModuleOracleBased_Checkbox.Checked = database.IsDataModuleOracleBased;
 
                     this.dsConnGridView.Enabled = true;
                     this.dsConnGridView.Rows.Clear();
