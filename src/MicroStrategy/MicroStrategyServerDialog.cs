@@ -67,6 +67,7 @@ namespace Quatevex.ODBC.MicroStrategy
             finally
             {
                 databaseGridView.CellValueChanged += new DataGridViewCellEventHandler(DatabaseGridView_CellValueChanged);
+                databaseGridView.CellEnter += new DataGridViewCellEventHandler(DatabaseGridView_CellEnter);
                 reportFolderGridView.CellValueChanged += new DataGridViewCellEventHandler(ReportFolderGridView_CellValueChanged);
             }
         }
@@ -342,9 +343,8 @@ namespace Quatevex.ODBC.MicroStrategy
         {
             if (serverTypeCB.Text.Equals("Cognos", StringComparison.CurrentCultureIgnoreCase))
             {
-                // Close MicroStrategyServerDialog
-                this.Close();
-                this.Dispose();
+                // Hide MicroStrategyServerDialog while the Cognos one is shown, and close it after
+                this.Hide();
 
                 ds.Servers[0] = new CognosServer();
 
@@ -373,6 +373,7 @@ namespace Quatevex.ODBC.MicroStrategy
                 catch(AccessViolationException)
                 {
                 }
+                this.Close();
             }
         }
 
