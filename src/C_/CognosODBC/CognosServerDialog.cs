@@ -816,6 +816,7 @@ namespace Quatevex.ODBC.Cognos {
 
                 if (result != null) {
                     this.packageSearchPathTextBox.Text = result.Item1;
+                    this.database.Package = result.Item1;
                 }
             }
         }
