@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Net.NetworkInformation;
 using Xunit;
 
 namespace Quatevex.ODBC.Tests
@@ -26,6 +30,36 @@ namespace Quatevex.ODBC.Tests
         public void LoadXml_and_ToXml_give_back_the_same_config()
         {
             Assert.Equal(Config, DataSources.LoadXml(Config).ToXml());
+        }
+
+        [Fact]
+        public void Save_with_a_PowerBI_folder_fills_the_connector_zips_it_and_copies_it()
+        {
+            string home = Ui.Home(Ui.Cognos("<database name=\"Sales\" package=\"/content/package[@name='Sales']\" />"));
+            Directory.CreateDirectory(home + "\\PowerBI");
+            Directory.CreateDirectory(home + "\\PowerBI\\Source");
+            string marked = "        Documentation.AllowedValues = { } /* {0} will get updated by the config utility - DONOT remove this comment */\n";
+            string connector = "section QuatevexODBC;\n" + marked.Replace("{0}", "Server") + marked.Replace("{0}", "Port")
+                + marked.Replace("{0}", "Database");
+            Ui.Write(home, "PowerBI\\Source\\QuatevexODBC.m", connector);
+            File.WriteAllText(home + "\\PowerBI\\Source/QuatevexODBC.m", connector);
+            Ui.Main(Ui.On("CognosServerDialog", form => Ui.Click(form, "myOKButton")), Ui.Box("No"));
+            string filled = Ui.Read(home, "PowerBI\\Source\\QuatevexODBC.m");
+            Assert.Contains("{ \"" + IPGlobalProperties.GetIPGlobalProperties().HostName, filled);
+            Assert.Contains("{ \"5432\" } /* Port", filled);
+            Assert.Contains("{ \"Sales\" } /* Database", filled);
+            string copy = Environment.GetFolderPath(Environment.SpecialFolder.Personal)
+                + "\\Power BI Desktop\\Custom Connectors\\QuatevexDataConnector.mez";
+            try
+            {
+                using (ZipArchive mez = ZipFile.OpenRead(home + "\\PowerBI\\QuatevexDataConnector.mez"))
+                    Assert.Equal(connector, new StreamReader(mez.GetEntry("QuatevexODBC.m").Open()).ReadToEnd());
+                Assert.Equal(File.ReadAllBytes(home + "\\PowerBI\\QuatevexDataConnector.mez"), File.ReadAllBytes(copy));
+            }
+            finally
+            {
+                File.Delete(copy);
+            }
         }
     }
 }

@@ -7,6 +7,39 @@ namespace Quatevex.ODBC.Tests
     public class MicroStrategyTests
     {
         [Fact]
+        public void Server_and_databases_are_saved_and_OK_asks_for_a_host_first()
+        {
+            string home = Ui.Home(Ui.MicroStrategy());
+            Ui.Main(
+                Ui.On("MicroStrategyServerDialog", form =>
+                {
+                    Ui.Edit(Ui.Get<ListView>(form, "hostListView"), 0, "");
+                    Ui.Click(form, "myOKButton");
+                }),
+                Ui.Box("OK"),
+                Ui.On("MicroStrategyServerDialog", form =>
+                {
+                    Assert.Equal(Ui.MicroStrategy(), Ui.Read(home, "DataSourceConfig.xml"));
+                    Ui.Edit(Ui.Get<ListView>(form, "hostListView"), 0, "localhost:8081");
+                    Ui.Edit(Ui.Get<ListView>(form, "loginModesListView"), 1, "LDAP");
+                    Ui.Get<TextBox>(form, "linkColumnTextBox").Text = "MY_LINK";
+                    Ui.Get<CheckBox>(form, "autoReconnectCheckBox").Checked = true;
+                    Ui.Get<TabControl>(form, "tabControl").SelectedTab = Ui.Get<TabPage>(form, "databasePage");
+                    DataGridView databases = Ui.Get<DataGridView>(form, "databaseGridView");
+                    databases.Rows.Add();
+                    databases.CurrentCell = databases.Rows[0].Cells[0];
+                    databases.Rows[0].Cells[0].Value = "Tutorial";
+                    databases.Rows[0].Cells[1].Value = "MicroStrategy Tutorial";
+                    Ui.Click(form, "myOKButton");
+                }),
+                Ui.Box("No"));
+            Assert.Equal("Please enter at least one Host and Port.", Ui.Messages[0]);
+            Assert.Contains("<server name=\"MicroStrategy\" autoReconnect=\"true\" linkColumnName=\"MY_LINK\" type=\"MicroStrategy\" "
+                + "host=\"localhost:8081\" loginModes=\"Standard, LDAP\">\n        <database name=\"Tutorial\" project=\"MicroStrategy Tutorial\" />",
+                Ui.Read(home, "DataSourceConfig.xml"));
+        }
+
+        [Fact]
         public void Report_folders_follow_the_selected_database_and_are_saved_under_it()
         {
             string home = Ui.Home(Ui.MicroStrategy("<database name=\"Tutorial\" project=\"Tutorial\">"
