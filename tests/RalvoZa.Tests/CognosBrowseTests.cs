@@ -45,7 +45,7 @@ namespace Quatevex.ODBC.Tests
 
         static void ShowDatabases(Form form)
         {
-            Ui.Get<TabControl>(form, "tabControl").SelectedTab = Ui.Get<TabPage>(form, "databasePage");
+            Ui.ShowDatabasePage(form);
             Ui.Get<ListView>(form, "databaseNameListView").Items[0].Selected = true;
         }
 

@@ -14,7 +14,7 @@ namespace Quatevex.ODBC.Tests
             Ui.Main(
                 Ui.On("CognosServerDialog", form =>
                 {
-                    Ui.Get<TabControl>(form, "tabControl").SelectedTab = Ui.Get<TabPage>(form, "databasePage");
+                    Ui.ShowDatabasePage(form);
                     Ui.Edit(Ui.Get<ListView>(form, "databaseNameListView"), 2, "Added");
                 }),
                 Ui.On("CognosLoginDialog", form => Ui.Click(form, "myCancelButton")),
@@ -55,7 +55,7 @@ namespace Quatevex.ODBC.Tests
             Ui.Main(
                 Ui.On("CognosServerDialog", form =>
                 {
-                    Ui.Get<TabControl>(form, "tabControl").SelectedTab = Ui.Get<TabPage>(form, "databasePage");
+                    Ui.ShowDatabasePage(form);
                     Ui.Get<ListView>(form, "databaseNameListView").Items[0].Selected = true;
                     Assert.True(Ui.Get<CheckBox>(form, "isDataModuleOracleBased_Checkbox").Checked);
                     Ui.Click(form, "myOKButton");

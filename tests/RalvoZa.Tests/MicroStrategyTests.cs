@@ -24,7 +24,7 @@ namespace Quatevex.ODBC.Tests
                     Ui.Edit(Ui.Get<ListView>(form, "loginModesListView"), 1, "LDAP");
                     Ui.Get<TextBox>(form, "linkColumnTextBox").Text = "MY_LINK";
                     Ui.Get<CheckBox>(form, "autoReconnectCheckBox").Checked = true;
-                    Ui.Get<TabControl>(form, "tabControl").SelectedTab = Ui.Get<TabPage>(form, "databasePage");
+                    Ui.ShowDatabasePage(form);
                     DataGridView databases = Ui.Get<DataGridView>(form, "databaseGridView");
                     databases.Rows.Add();
                     databases.CurrentCell = databases.Rows[0].Cells[0];
@@ -47,7 +47,7 @@ namespace Quatevex.ODBC.Tests
             Ui.Main(
                 Ui.On("MicroStrategyServerDialog", form =>
                 {
-                    Ui.Get<TabControl>(form, "tabControl").SelectedTab = Ui.Get<TabPage>(form, "databasePage");
+                    Ui.ShowDatabasePage(form);
                     DataGridView databases = Ui.Get<DataGridView>(form, "databaseGridView");
                     DataGridView folders = Ui.Get<DataGridView>(form, "reportFolderGridView");
                     databases.CurrentCell = databases.Rows[1].Cells[0];

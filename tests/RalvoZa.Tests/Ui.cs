@@ -144,6 +144,11 @@ namespace Quatevex.ODBC.Tests
             throw new MissingFieldException(form.GetType().Name, field);
         }
 
+        public static void ShowDatabasePage(Form form)
+        {
+            Get<TabControl>(form, "tabControl").SelectedTab = Get<TabPage>(form, "databasePage");
+        }
+
         public static void Click(Form form, string button)
         {
             Get<Button>(form, button).PerformClick();
