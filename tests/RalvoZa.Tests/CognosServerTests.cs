@@ -55,12 +55,15 @@ namespace Quatevex.ODBC.Tests
                     Ui.Get<TextBox>(form, "tm1NameListText").Text = "Region, Country";
                     Ui.Get<CheckBox>(form, "tm1RegexListCheck").Checked = true;
                     Ui.Get<TextBox>(form, "tm1RegexListText").Text = "^R.*";
-                    Ui.Get<CheckBox>(form, "tm1SupportUnnamedLevelsCheckBox").Checked = true;
-                    Ui.Get<ComboBox>(form, "tm1NumberOfLevels_ComboBox").Text = "3";
                     Ui.Get<CheckBox>(form, "hideCognosPackagesCheckbox").Checked = true;
+                    Ui.Get<CheckBox>(form, "tm1SupportUnnamedLevelsCheckBox").Checked = true;
+                    Assert.True(Ui.Get<ComboBox>(form, "tm1NumberOfLevels_ComboBox").Enabled);
+                    Ui.Get<ComboBox>(form, "tm1NumberOfLevels_ComboBox").SelectedItem = "3";
                     Ui.Click(form, "myOKButton");
                 }),
+                Ui.Box("OK"),
                 Ui.Box("No"));
+            Assert.StartsWith("Analytics Connector needs to query level names", Ui.Messages[0]);
             string saved = Ui.Read(home, "DataSourceConfig.xml");
             foreach (string setting in new[] { "RSVP.CSV.DELIMITER\" value=\"COMMA", "RSVP.CSV.ENCODING\" value=\"UTF-8",
                 "DSC.PC.CATEGORY_CODE\" value=\"true", "DSC.PC.ROOT_LEVEL\" value=\"false", "DSC.DC.KEY\" value=\"true",

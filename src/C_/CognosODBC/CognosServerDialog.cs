@@ -1380,6 +1380,7 @@ namespace Quatevex.ODBC.Cognos {
             this.tm1NumberOfLevels_ComboBox.Sorted = true;
             this.tm1NumberOfLevels_ComboBox.TabIndex = 32;
             this.tm1NumberOfLevels_ComboBox.Text = "0";
+            this.tm1NumberOfLevels_ComboBox.SelectedIndexChanged += new System.EventHandler(this.tm1NumberOfLevels_ComboBox_SelectedIndexChanged);
             // 
             // tm1NumberOfLevels_Label
             // 
@@ -1469,6 +1470,7 @@ namespace Quatevex.ODBC.Cognos {
             this.tm1SupportUnnamedLevelsCheckBox.TabIndex = 30;
             this.tm1SupportUnnamedLevelsCheckBox.Text = "Support unnamed levels";
             this.tm1SupportUnnamedLevelsCheckBox.UseVisualStyleBackColor = true;
+            this.tm1SupportUnnamedLevelsCheckBox.CheckedChanged += new System.EventHandler(this.tm1SupportUnnamedLevelsCheckBox_CheckedChanged);
             // 
             // tm1RootLevelCheck
             // 
