@@ -9,6 +9,7 @@ using System.Runtime.Serialization;
 using Quatevex.ODBC.Cognos;
 using Quatevex.ODBC.MicroStrategy;
 using System.IO.Compression;
+using System.Globalization;
 
 namespace Quatevex.ODBC
 {
@@ -52,8 +53,8 @@ namespace Quatevex.ODBC
 
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(xml);
-            ds.Ver = decimal.Parse(ReadAttribute(doc.DocumentElement, "version", "0", true));
-            ds.Ver = decimal.Parse(ReadAttribute(doc.DocumentElement, "ver", ds.Ver.ToString(), true));
+            ds.Ver = decimal.Parse(ReadAttribute(doc.DocumentElement, "version", "0", true), CultureInfo.InvariantCulture);
+            ds.Ver = decimal.Parse(ReadAttribute(doc.DocumentElement, "ver", ds.Ver.ToString(CultureInfo.InvariantCulture), true), CultureInfo.InvariantCulture);
             XmlNodeList lst = doc.GetElementsByTagName("server");
 
             for (int i = 0; i < lst.Count; i++)

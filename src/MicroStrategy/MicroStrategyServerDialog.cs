@@ -357,6 +357,8 @@ namespace Quatevex.ODBC.MicroStrategy
                     if (!File.Exists(log4jPropertyPath))
                     {
                         MessageBox.Show("\"" + log4jPropertyPath + "\"is missing.");
+                        this.Close();
+                        return;
                     }
                     Log4j log4j = Log4j.loadProperties(File.ReadAllText(log4jPropertyPath, Encoding.UTF8));
 
@@ -365,6 +367,8 @@ namespace Quatevex.ODBC.MicroStrategy
                     if (!File.Exists(perfLogPath))
                     {
                         MessageBox.Show("\"" + perfLogPath + "\"is missing.");
+                        this.Close();
+                        return;
                     }
                     PerformanceLog perfLog = PerformanceLog.loadProperties(File.ReadAllText(perfLogPath, Encoding.UTF8));
 
@@ -496,6 +500,7 @@ namespace Quatevex.ODBC.MicroStrategy
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.reportFolderGridView.DefaultCellStyle = dataGridViewCellStyle2;
+            this.reportFolderGridView.Enabled = false;
             this.reportFolderGridView.Location = new System.Drawing.Point(6, 227);
             this.reportFolderGridView.Name = "reportFolderGridView";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

@@ -21,7 +21,7 @@ namespace Quatevex.ODBC
         public static Log4j loadProperties(string content)
         {
             var instance = new Log4j();
-            instance.lines = new List<string>(content.Split(new string[] { Environment.NewLine }, StringSplitOptions.None));
+            instance.lines = new List<string>(content.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None));
             return instance;
         }
 

@@ -13,7 +13,7 @@ namespace Quatevex.ODBC
         public static PerformanceLog loadProperties(string content)
         {
             var instance = new PerformanceLog();
-            foreach (string sv in content.Split(new string[] { Environment.NewLine }, StringSplitOptions.None))
+            foreach (string sv in content.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None))
             {
                 // ignore comment
                 if (sv.StartsWith("#")) { continue; }

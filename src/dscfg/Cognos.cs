@@ -407,7 +407,7 @@ namespace Quatevex.ODBC.Cognos
 		public void Load (XmlElement eSetting, decimal ver)
 		{
 			Name = DataSources.ReadAttribute (eSetting, "name", null, false);
-			Value = DataSources.ReadAttribute (eSetting, "value", GetDefaultValue (), true);
+			Value = DataSources.ReadAttribute (eSetting, "value", null, true);
 		}
 
 		/// <summary>

@@ -90,6 +90,7 @@ namespace Quatevex.ODBC.Tests
         public void Logging_tab_saves_only_the_file_that_changed()
         {
             string home = Ui.Home(Ui.Cognos());
+            Ui.Write(home, "Lib\\log4j.properties", Ui.Log4j.Replace("\n", "\r\n"));
             Ui.Main(
                 Ui.On("CognosServerDialog", form =>
                 {

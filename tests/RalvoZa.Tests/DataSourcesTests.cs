@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Net.NetworkInformation;
@@ -18,6 +19,7 @@ namespace Quatevex.ODBC.Tests
             <dataSourceConnection path=""/configuration/dataSource[@name='gosales']/dataSourceConnection[@name='gosales']"" />
         </database>
         <setting name=""RSVP.CSV.DELIMITER"" value=""COMMA"" />
+        <setting name=""RSVP.OTHER"" value=""1"" />
     </server>
     <server name=""MicroStrategy"" autoReconnect=""false"" linkColumnName=""AAA_LINK"" type=""MicroStrategy"" host=""localhost:8080"" loginModes=""Standard, LDAP"">
         <database name=""Tutorial"" project=""MicroStrategy Tutorial"">
@@ -30,6 +32,17 @@ namespace Quatevex.ODBC.Tests
         public void LoadXml_and_ToXml_give_back_the_same_config()
         {
             Assert.Equal(Config, DataSources.LoadXml(Config).ToXml());
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("_LINK_COLUMN_", DataSources.LoadXml("<dataSources version=\"2.3\"><server name=\"MicroStrategy\" "
+                    + "type=\"MicroStrategy\" host=\"localhost:8080\" /></dataSources>").Servers[0].LinkColumnName);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

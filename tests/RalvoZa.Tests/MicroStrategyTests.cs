@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using Quatevex.ODBC.Cognos;
 using Xunit;
@@ -69,6 +70,16 @@ namespace Quatevex.ODBC.Tests
         public void Choosing_Cognos_opens_the_Cognos_dialog_and_OK_saves_a_Cognos_server()
         {
             string home = Ui.Home(Ui.MicroStrategy());
+            Ui.Main(
+                Ui.On("MicroStrategyServerDialog", form =>
+                {
+                    File.Delete(home + "\\Lib\\performance-log.properties");
+                    Ui.Get<ComboBox>(form, "serverTypeCB").Text = "Cognos";
+                }),
+                Ui.Box("OK"));
+            Assert.EndsWith("performance-log.properties\"is missing.", Ui.Messages[0]);
+            Assert.Equal(Ui.MicroStrategy(), Ui.Read(home, "DataSourceConfig.xml"));
+            Ui.Write(home, "Lib\\performance-log.properties", Ui.PerformanceLog);
             Ui.Main(
                 Ui.On("MicroStrategyServerDialog", form => Ui.Get<ComboBox>(form, "serverTypeCB").Text = "Cognos"),
                 Ui.On("CognosServerDialog", form =>
