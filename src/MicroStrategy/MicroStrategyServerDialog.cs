@@ -271,7 +271,7 @@ namespace Quatevex.ODBC.MicroStrategy
 
             ds.Sort();
             string nextDSXML = ds.ToXml();
-            bool dsConfigurationChanged = !orgDSXML.Equals(nextDSXML, StringComparison.CurrentCultureIgnoreCase);
+            bool dsConfigurationChanged = !orgDSXML.Equals(nextDSXML);
             if (dsConfigurationChanged)
             {
                 ds.Save();
@@ -323,6 +323,10 @@ namespace Quatevex.ODBC.MicroStrategy
                     catch (Exception)
                     {
                         MessageBox.Show(this, "Restarting service failed.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    finally
+                    {
+                        service.Dispose();
                     }
                 }
                 else if (result == DialogResult.Cancel)

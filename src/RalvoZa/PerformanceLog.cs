@@ -25,7 +25,7 @@ namespace Quatevex.ODBC
                         instance.isServerEnabled = true;
                     }
                 }
-                else if (nameValue[0].Equals("cognos", StringComparison.CurrentCultureIgnoreCase))
+                else if (nameValue[0].Trim().Equals("cognos", StringComparison.CurrentCultureIgnoreCase))
                 {
                     if (nameValue[1].Trim().Equals("true", StringComparison.CurrentCultureIgnoreCase))
                     {

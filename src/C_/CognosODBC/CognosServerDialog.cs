@@ -565,10 +565,11 @@ namespace Quatevex.ODBC.Cognos {
                 return null;
             }
 
-            CognosPicker dlg = new CognosPicker(this.cms, selectType);
-            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-                // return with item1 = search path and item2 = object type
-                return new Tuple<string, string>(dlg.selectedSearchPath, dlg.objectType);
+            using (CognosPicker dlg = new CognosPicker(this.cms, selectType)) {
+                if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
+                    // return with item1 = search path and item2 = object type
+                    return new Tuple<string, string>(dlg.selectedSearchPath, dlg.objectType);
+                }
             }
 
             return null;
@@ -726,7 +727,7 @@ namespace Quatevex.ODBC.Cognos {
             this.server.Name = this.server.Type;
             this.ds.Servers[0] = this.server;
             string newDSXML = this.ds.ToXml();
-            if (!this.orgDSXML.Equals(newDSXML, StringComparison.CurrentCultureIgnoreCase)) {
+            if (!this.orgDSXML.Equals(newDSXML)) {
                 this.ds.Save();
             }
 
@@ -769,6 +770,8 @@ namespace Quatevex.ODBC.Cognos {
                     } catch (Exception ex) {
                         MessageBox.Show(this, "Restarting service failed. \n\nError:\n" + ex.Message,
                             "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    } finally {
+                        srvc.Dispose();
                     }
                 } else if (restartResult == DialogResult.Cancel) {
                     return; //Returning so it doesn't close the window.
@@ -803,10 +806,10 @@ namespace Quatevex.ODBC.Cognos {
 
             string namespaceID = this.namespaceTextBox.Text;
 
-            CognosLoginDialog loginDialog = new CognosLoginDialog(dispatchers, namespaceID);
-
-            if (loginDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-                this.cms = loginDialog.cms;
+            using (CognosLoginDialog loginDialog = new CognosLoginDialog(dispatchers, namespaceID)) {
+                if (loginDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
+                    this.cms = loginDialog.cms;
+                }
             }
         }
 
