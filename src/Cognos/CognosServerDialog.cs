@@ -71,10 +71,10 @@ namespace Quatevex.ODBC.Cognos {
         private System.Windows.Forms.DataGridView reportFolderGridView;
         private System.Windows.Forms.TextBox authenClassBox;
         private System.Windows.Forms.Label authClassLabel;
-        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.GroupBox dcOptionsGroupBox;
         private System.Windows.Forms.CheckBox dcMemberDescCheck;
         private System.Windows.Forms.CheckBox dcKeyCheck;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox tm1OptionsGroupBox;
         private System.Windows.Forms.CheckBox tm1NameListCheck;
         private System.Windows.Forms.CheckBox tm1RootLevelCheck;
         private System.Windows.Forms.CheckBox tm1NameCheck;
@@ -875,7 +875,7 @@ namespace Quatevex.ODBC.Cognos {
             }
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e) {
+        private void isDataModuleOracleBased_Checkbox_CheckedChanged(object sender, EventArgs e) {
             this.database.IsDataModuleOracleBased = this.isDataModuleOracleBased_Checkbox.Checked;
         }
 
@@ -916,11 +916,11 @@ namespace Quatevex.ODBC.Cognos {
             this.advancedPage = new System.Windows.Forms.TabPage();
             this.otherOptionsGroupBox = new System.Windows.Forms.GroupBox();
             this.hideCognosPackagesCheckbox = new System.Windows.Forms.CheckBox();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.dcOptionsGroupBox = new System.Windows.Forms.GroupBox();
             this.dcRootLevelCheck = new System.Windows.Forms.CheckBox();
             this.dcMemberDescCheck = new System.Windows.Forms.CheckBox();
             this.dcKeyCheck = new System.Windows.Forms.CheckBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.tm1OptionsGroupBox = new System.Windows.Forms.GroupBox();
             this.tm1NumberOfLevels_ComboBox = new System.Windows.Forms.ComboBox();
             this.tm1NumberOfLevels_Label = new System.Windows.Forms.Label();
             this.tm1LeafLevelCheck = new System.Windows.Forms.CheckBox();
@@ -985,8 +985,8 @@ namespace Quatevex.ODBC.Cognos {
             this.mapViewFromPane.SuspendLayout();
             this.advancedPage.SuspendLayout();
             this.otherOptionsGroupBox.SuspendLayout();
-            this.groupBox2.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.dcOptionsGroupBox.SuspendLayout();
+            this.tm1OptionsGroupBox.SuspendLayout();
             this.pcAttributesGroupBox.SuspendLayout();
             this.csvSettingsGroupBox.SuspendLayout();
             this.databasePage.SuspendLayout();
@@ -1267,8 +1267,8 @@ namespace Quatevex.ODBC.Cognos {
             // advancedPage
             // 
             this.advancedPage.Controls.Add(this.otherOptionsGroupBox);
-            this.advancedPage.Controls.Add(this.groupBox2);
-            this.advancedPage.Controls.Add(this.groupBox1);
+            this.advancedPage.Controls.Add(this.dcOptionsGroupBox);
+            this.advancedPage.Controls.Add(this.tm1OptionsGroupBox);
             this.advancedPage.Controls.Add(this.pcAttributesGroupBox);
             this.advancedPage.Controls.Add(this.csvSettingsGroupBox);
             this.advancedPage.Location = new System.Drawing.Point(4, 26);
@@ -1303,19 +1303,19 @@ namespace Quatevex.ODBC.Cognos {
             this.hideCognosPackagesCheckbox.Text = "Hide Package Level Filters";
             this.hideCognosPackagesCheckbox.UseVisualStyleBackColor = true;
             // 
-            // groupBox2
+            // dcOptionsGroupBox
             // 
-            this.groupBox2.Controls.Add(this.dcRootLevelCheck);
-            this.groupBox2.Controls.Add(this.dcMemberDescCheck);
-            this.groupBox2.Controls.Add(this.dcKeyCheck);
-            this.groupBox2.Location = new System.Drawing.Point(8, 412);
-            this.groupBox2.Margin = new System.Windows.Forms.Padding(4);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Padding = new System.Windows.Forms.Padding(4);
-            this.groupBox2.Size = new System.Drawing.Size(433, 113);
-            this.groupBox2.TabIndex = 3;
-            this.groupBox2.TabStop = false;
-            this.groupBox2.Text = "Dynamic Cube Options";
+            this.dcOptionsGroupBox.Controls.Add(this.dcRootLevelCheck);
+            this.dcOptionsGroupBox.Controls.Add(this.dcMemberDescCheck);
+            this.dcOptionsGroupBox.Controls.Add(this.dcKeyCheck);
+            this.dcOptionsGroupBox.Location = new System.Drawing.Point(8, 412);
+            this.dcOptionsGroupBox.Margin = new System.Windows.Forms.Padding(4);
+            this.dcOptionsGroupBox.Name = "dcOptionsGroupBox";
+            this.dcOptionsGroupBox.Padding = new System.Windows.Forms.Padding(4);
+            this.dcOptionsGroupBox.Size = new System.Drawing.Size(433, 113);
+            this.dcOptionsGroupBox.TabIndex = 3;
+            this.dcOptionsGroupBox.TabStop = false;
+            this.dcOptionsGroupBox.Text = "Dynamic Cube Options";
             // 
             // dcRootLevelCheck
             // 
@@ -1350,27 +1350,27 @@ namespace Quatevex.ODBC.Cognos {
             this.dcKeyCheck.Text = "Show key";
             this.dcKeyCheck.UseVisualStyleBackColor = true;
             // 
-            // groupBox1
+            // tm1OptionsGroupBox
             // 
-            this.groupBox1.Controls.Add(this.tm1NumberOfLevels_ComboBox);
-            this.groupBox1.Controls.Add(this.tm1NumberOfLevels_Label);
-            this.groupBox1.Controls.Add(this.tm1LeafLevelCheck);
-            this.groupBox1.Controls.Add(this.tm1RegexListText);
-            this.groupBox1.Controls.Add(this.tm1RegexListCheck);
-            this.groupBox1.Controls.Add(this.tm1NameListText);
-            this.groupBox1.Controls.Add(this.namedLevelHelpLinkLabel);
-            this.groupBox1.Controls.Add(this.tm1NameListCheck);
-            this.groupBox1.Controls.Add(this.tm1SupportUnnamedLevelsCheckBox);
-            this.groupBox1.Controls.Add(this.tm1RootLevelCheck);
-            this.groupBox1.Controls.Add(this.tm1NameCheck);
-            this.groupBox1.Location = new System.Drawing.Point(459, 13);
-            this.groupBox1.Margin = new System.Windows.Forms.Padding(4);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Padding = new System.Windows.Forms.Padding(4);
-            this.groupBox1.Size = new System.Drawing.Size(433, 441);
-            this.groupBox1.TabIndex = 2;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "TM1 Options";
+            this.tm1OptionsGroupBox.Controls.Add(this.tm1NumberOfLevels_ComboBox);
+            this.tm1OptionsGroupBox.Controls.Add(this.tm1NumberOfLevels_Label);
+            this.tm1OptionsGroupBox.Controls.Add(this.tm1LeafLevelCheck);
+            this.tm1OptionsGroupBox.Controls.Add(this.tm1RegexListText);
+            this.tm1OptionsGroupBox.Controls.Add(this.tm1RegexListCheck);
+            this.tm1OptionsGroupBox.Controls.Add(this.tm1NameListText);
+            this.tm1OptionsGroupBox.Controls.Add(this.namedLevelHelpLinkLabel);
+            this.tm1OptionsGroupBox.Controls.Add(this.tm1NameListCheck);
+            this.tm1OptionsGroupBox.Controls.Add(this.tm1SupportUnnamedLevelsCheckBox);
+            this.tm1OptionsGroupBox.Controls.Add(this.tm1RootLevelCheck);
+            this.tm1OptionsGroupBox.Controls.Add(this.tm1NameCheck);
+            this.tm1OptionsGroupBox.Location = new System.Drawing.Point(459, 13);
+            this.tm1OptionsGroupBox.Margin = new System.Windows.Forms.Padding(4);
+            this.tm1OptionsGroupBox.Name = "tm1OptionsGroupBox";
+            this.tm1OptionsGroupBox.Padding = new System.Windows.Forms.Padding(4);
+            this.tm1OptionsGroupBox.Size = new System.Drawing.Size(433, 441);
+            this.tm1OptionsGroupBox.TabIndex = 2;
+            this.tm1OptionsGroupBox.TabStop = false;
+            this.tm1OptionsGroupBox.Text = "TM1 Options";
             // 
             // tm1NumberOfLevels_ComboBox
             // 
@@ -1707,7 +1707,7 @@ namespace Quatevex.ODBC.Cognos {
             this.isDataModuleOracleBased_Checkbox.TabIndex = 38;
             this.isDataModuleOracleBased_Checkbox.Text = "Is Data Module Oracle Based?";
             this.isDataModuleOracleBased_Checkbox.UseVisualStyleBackColor = true;
-            this.isDataModuleOracleBased_Checkbox.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.isDataModuleOracleBased_Checkbox.CheckedChanged += new System.EventHandler(this.isDataModuleOracleBased_Checkbox_CheckedChanged);
             // 
             // packageSearchPathIcon
             // 
@@ -2073,10 +2073,10 @@ namespace Quatevex.ODBC.Cognos {
             this.advancedPage.ResumeLayout(false);
             this.otherOptionsGroupBox.ResumeLayout(false);
             this.otherOptionsGroupBox.PerformLayout();
-            this.groupBox2.ResumeLayout(false);
-            this.groupBox2.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.dcOptionsGroupBox.ResumeLayout(false);
+            this.dcOptionsGroupBox.PerformLayout();
+            this.tm1OptionsGroupBox.ResumeLayout(false);
+            this.tm1OptionsGroupBox.PerformLayout();
             this.pcAttributesGroupBox.ResumeLayout(false);
             this.pcAttributesGroupBox.PerformLayout();
             this.csvSettingsGroupBox.ResumeLayout(false);
