@@ -16,7 +16,7 @@ namespace Quatevex.ODBC.Cognos {
         private const int fdlNameColIdx = 0;
         private const int fdlSearchPathColIdx = 1;
         private const int fdlSearchPathIconColIdx = 2;
-        private const int fdlSubFoldersIdex = 3;
+        private const int fdlSubFoldersIdx = 3;
 
         [DllImport("kernel32", EntryPoint = "LoadLibrary", SetLastError = true)]
         private static extern IntPtr LoadLibrary(string lpFileName);
@@ -67,7 +67,7 @@ namespace Quatevex.ODBC.Cognos {
         private System.Windows.Forms.Label dsConnSearchPathLabel;
         private System.Windows.Forms.Button myCancelButton;
         private System.Windows.Forms.DataGridView dsConnGridView;
-        private System.Windows.Forms.Label rportFolderLabel;
+        private System.Windows.Forms.Label reportFolderLabel;
         private System.Windows.Forms.DataGridView reportFolderGridView;
         private System.Windows.Forms.TextBox authenClassBox;
         private System.Windows.Forms.Label authClassLabel;
@@ -93,8 +93,8 @@ namespace Quatevex.ODBC.Cognos {
         private System.Windows.Forms.CheckBox pcRootLevelCheck;
         private System.Windows.Forms.CheckBox tm1LeafLevelCheck;
         private System.Windows.Forms.CheckBox prependFolderNameCheckBox;
-        private System.Windows.Forms.RadioButton msfModelRadioButon;
-        private System.Windows.Forms.RadioButton msfPackgeRagioButton;
+        private System.Windows.Forms.RadioButton msfModelRadioButton;
+        private System.Windows.Forms.RadioButton msfPackageRadioButton;
         private System.Windows.Forms.Label mapViewFromLabel;
         private System.Windows.Forms.Panel mapViewFromPane;
         private System.Windows.Forms.Label calculationsTableLbl;
@@ -102,7 +102,7 @@ namespace Quatevex.ODBC.Cognos {
         private System.Windows.Forms.DataGridViewTextBoxColumn dsConnSearchPath;
         private System.Windows.Forms.DataGridViewImageColumn dsConnSearchPathIcon;
         private System.Windows.Forms.DataGridViewTextBoxColumn fdlNameColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn fdlSearchPahtColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn fdlSearchPathColumn;
         private System.Windows.Forms.DataGridViewImageColumn fdlSearchPathIcon;
         private System.Windows.Forms.DataGridViewCheckBoxColumn fdlSubFolders;
         private System.Windows.Forms.TextBox calculationsTableTxt;
@@ -123,7 +123,7 @@ namespace Quatevex.ODBC.Cognos {
         private System.Windows.Forms.Label tm1NumberOfLevels_Label;
         private System.Windows.Forms.ComboBox tm1NumberOfLevels_ComboBox;
         private System.Windows.Forms.TextBox gatewayTextBox;
-        private System.Windows.Forms.Label gatewLabel;
+        private System.Windows.Forms.Label gatewayLabel;
         private System.Windows.Forms.GroupBox otherOptionsGroupBox;
         private System.Windows.Forms.CheckBox hideCognosPackagesCheckbox;
         private CheckBox isDataModuleOracleBased_Checkbox;
@@ -152,14 +152,14 @@ namespace Quatevex.ODBC.Cognos {
             this.authenClassBox.Text = this.server.AuthenClass;
             this.calculationsTableTxt.Text = this.server.CalculationsTableName;
             this.linkColumnTextBox.Text = this.server.LinkColumnName;
-            this.msfPackgeRagioButton.Checked =
-                this.server.MapSchemeFrom.Equals("package", StringComparison.CurrentCultureIgnoreCase);
-            this.msfModelRadioButon.Checked =
-                this.server.MapSchemeFrom.Equals("model", StringComparison.CurrentCultureIgnoreCase);
+            this.msfPackageRadioButton.Checked =
+                this.server.MapSchemaFrom.Equals("package", StringComparison.CurrentCultureIgnoreCase);
+            this.msfModelRadioButton.Checked =
+                this.server.MapSchemaFrom.Equals("model", StringComparison.CurrentCultureIgnoreCase);
             this.prependFolderNameCheckBox.Checked =
                 this.server.PrependFolderName.Equals("true", StringComparison.CurrentCultureIgnoreCase);
             this.prependFolderNameCheckBox.Enabled =
-                this.server.MapSchemeFrom.Equals("PACKAGE", StringComparison.CurrentCultureIgnoreCase);
+                this.server.MapSchemaFrom.Equals("PACKAGE", StringComparison.CurrentCultureIgnoreCase);
 
             foreach (Setting s in this.server.Settings) {
                 if ("RSVP.CSV.ENCODING".Equals(s.Name, StringComparison.CurrentCultureIgnoreCase)) {
@@ -584,10 +584,10 @@ namespace Quatevex.ODBC.Cognos {
             this.server.CalculationsTableName = this.calculationsTableTxt.Text.Trim();
             this.server.LinkColumnName = this.linkColumnTextBox.Text.Trim();
 
-            if (this.msfPackgeRagioButton.Checked) {
-                this.server.MapSchemeFrom = "package";
-            } else if (this.msfModelRadioButon.Checked) {
-                this.server.MapSchemeFrom = "model";
+            if (this.msfPackageRadioButton.Checked) {
+                this.server.MapSchemaFrom = "package";
+            } else if (this.msfModelRadioButton.Checked) {
+                this.server.MapSchemaFrom = "model";
             }
 
             this.server.PrependFolderName = this.prependFolderNameCheckBox.Checked ? "true" : "false";
@@ -846,8 +846,8 @@ namespace Quatevex.ODBC.Cognos {
             this.reportFolderGridView.Rows[e.RowIndex].Cells[fdlSearchPathIconColIdx].Value = Resources.SEARCH_ICON_16;
         }
 
-        private void msfPackgeRagioButton_CheckedChanged(object sender, EventArgs e) {
-            if (msfPackgeRagioButton.Checked) {
+        private void msfPackageRadioButton_CheckedChanged(object sender, EventArgs e) {
+            if (msfPackageRadioButton.Checked) {
                 this.prependFolderNameCheckBox.Enabled = true;
             } else {
                 this.prependFolderNameCheckBox.Enabled = false;
@@ -898,8 +898,8 @@ namespace Quatevex.ODBC.Cognos {
             this.calculationsTableTxt = new System.Windows.Forms.TextBox();
             this.calculationsTableLbl = new System.Windows.Forms.Label();
             this.mapViewFromPane = new System.Windows.Forms.Panel();
-            this.msfModelRadioButon = new System.Windows.Forms.RadioButton();
-            this.msfPackgeRagioButton = new System.Windows.Forms.RadioButton();
+            this.msfModelRadioButton = new System.Windows.Forms.RadioButton();
+            this.msfPackageRadioButton = new System.Windows.Forms.RadioButton();
             this.mapViewFromLabel = new System.Windows.Forms.Label();
             this.prependFolderNameCheckBox = new System.Windows.Forms.CheckBox();
             this.linkColumnLbl = new System.Windows.Forms.Label();
@@ -909,7 +909,7 @@ namespace Quatevex.ODBC.Cognos {
             this.dispatcherListView = new System.Windows.Forms.ListView();
             this.dispatcherUrlColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.dispatcherLabel = new System.Windows.Forms.Label();
-            this.gatewLabel = new System.Windows.Forms.Label();
+            this.gatewayLabel = new System.Windows.Forms.Label();
             this.namespaceLabel = new System.Windows.Forms.Label();
             this.namespaceTextBox = new System.Windows.Forms.TextBox();
             this.autoReconnectCheckBox = new System.Windows.Forms.CheckBox();
@@ -951,13 +951,13 @@ namespace Quatevex.ODBC.Cognos {
             this.databasePage = new System.Windows.Forms.TabPage();
             this.isDataModuleOracleBased_Checkbox = new System.Windows.Forms.CheckBox();
             this.packageSearchPathIcon = new System.Windows.Forms.PictureBox();
-            this.rportFolderLabel = new System.Windows.Forms.Label();
+            this.reportFolderLabel = new System.Windows.Forms.Label();
             this.dsConnGridView = new System.Windows.Forms.DataGridView();
             this.dsConnSearchPath = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dsConnSearchPathIcon = new System.Windows.Forms.DataGridViewImageColumn();
             this.reportFolderGridView = new System.Windows.Forms.DataGridView();
             this.fdlNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.fdlSearchPahtColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fdlSearchPathColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.fdlSearchPathIcon = new System.Windows.Forms.DataGridViewImageColumn();
             this.fdlSubFolders = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dsConnSearchPathLabel = new System.Windows.Forms.Label();
@@ -1030,7 +1030,7 @@ namespace Quatevex.ODBC.Cognos {
             this.serverPage.Controls.Add(this.authClassLabel);
             this.serverPage.Controls.Add(this.dispatcherListView);
             this.serverPage.Controls.Add(this.dispatcherLabel);
-            this.serverPage.Controls.Add(this.gatewLabel);
+            this.serverPage.Controls.Add(this.gatewayLabel);
             this.serverPage.Controls.Add(this.namespaceLabel);
             this.serverPage.Controls.Add(this.namespaceTextBox);
             this.serverPage.Controls.Add(this.autoReconnectCheckBox);
@@ -1096,39 +1096,39 @@ namespace Quatevex.ODBC.Cognos {
             // 
             // mapViewFromPane
             // 
-            this.mapViewFromPane.Controls.Add(this.msfModelRadioButon);
-            this.mapViewFromPane.Controls.Add(this.msfPackgeRagioButton);
+            this.mapViewFromPane.Controls.Add(this.msfModelRadioButton);
+            this.mapViewFromPane.Controls.Add(this.msfPackageRadioButton);
             this.mapViewFromPane.Location = new System.Drawing.Point(147, 426);
             this.mapViewFromPane.Margin = new System.Windows.Forms.Padding(0);
             this.mapViewFromPane.Name = "mapViewFromPane";
             this.mapViewFromPane.Size = new System.Drawing.Size(431, 25);
             this.mapViewFromPane.TabIndex = 9;
             // 
-            // msfModelRadioButon
+            // msfModelRadioButton
             // 
-            this.msfModelRadioButon.AutoSize = true;
-            this.msfModelRadioButon.Location = new System.Drawing.Point(192, 0);
-            this.msfModelRadioButon.Margin = new System.Windows.Forms.Padding(4);
-            this.msfModelRadioButon.Name = "msfModelRadioButon";
-            this.msfModelRadioButon.Size = new System.Drawing.Size(231, 21);
-            this.msfModelRadioButon.TabIndex = 9;
-            this.msfModelRadioButon.TabStop = true;
-            this.msfModelRadioButon.Text = "Framework Manager model view";
-            this.msfModelRadioButon.UseVisualStyleBackColor = true;
+            this.msfModelRadioButton.AutoSize = true;
+            this.msfModelRadioButton.Location = new System.Drawing.Point(192, 0);
+            this.msfModelRadioButton.Margin = new System.Windows.Forms.Padding(4);
+            this.msfModelRadioButton.Name = "msfModelRadioButton";
+            this.msfModelRadioButton.Size = new System.Drawing.Size(231, 21);
+            this.msfModelRadioButton.TabIndex = 9;
+            this.msfModelRadioButton.TabStop = true;
+            this.msfModelRadioButton.Text = "Framework Manager model view";
+            this.msfModelRadioButton.UseVisualStyleBackColor = true;
             // 
-            // msfPackgeRagioButton
+            // msfPackageRadioButton
             // 
-            this.msfPackgeRagioButton.AutoSize = true;
-            this.msfPackgeRagioButton.Location = new System.Drawing.Point(0, 0);
-            this.msfPackgeRagioButton.Margin = new System.Windows.Forms.Padding(4);
-            this.msfPackgeRagioButton.Name = "msfPackgeRagioButton";
-            this.msfPackgeRagioButton.Size = new System.Drawing.Size(180, 21);
-            this.msfPackgeRagioButton.TabIndex = 8;
-            this.msfPackgeRagioButton.TabStop = true;
-            this.msfPackgeRagioButton.Text = "Published package view";
-            this.msfPackgeRagioButton.UseVisualStyleBackColor = true;
-            this.msfPackgeRagioButton.CheckedChanged +=
-                new System.EventHandler(this.msfPackgeRagioButton_CheckedChanged);
+            this.msfPackageRadioButton.AutoSize = true;
+            this.msfPackageRadioButton.Location = new System.Drawing.Point(0, 0);
+            this.msfPackageRadioButton.Margin = new System.Windows.Forms.Padding(4);
+            this.msfPackageRadioButton.Name = "msfPackageRadioButton";
+            this.msfPackageRadioButton.Size = new System.Drawing.Size(180, 21);
+            this.msfPackageRadioButton.TabIndex = 8;
+            this.msfPackageRadioButton.TabStop = true;
+            this.msfPackageRadioButton.Text = "Published package view";
+            this.msfPackageRadioButton.UseVisualStyleBackColor = true;
+            this.msfPackageRadioButton.CheckedChanged +=
+                new System.EventHandler(this.msfPackageRadioButton_CheckedChanged);
             // 
             // mapViewFromLabel
             // 
@@ -1225,15 +1225,15 @@ namespace Quatevex.ODBC.Cognos {
             this.dispatcherLabel.TabIndex = 14;
             this.dispatcherLabel.Text = "Dispatcher URL:";
             // 
-            // gatewLabel
+            // gatewayLabel
             // 
-            this.gatewLabel.AutoSize = true;
-            this.gatewLabel.Location = new System.Drawing.Point(12, 59);
-            this.gatewLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.gatewLabel.Name = "gatewLabel";
-            this.gatewLabel.Size = new System.Drawing.Size(99, 17);
-            this.gatewLabel.TabIndex = 15;
-            this.gatewLabel.Text = "Gateway URL:";
+            this.gatewayLabel.AutoSize = true;
+            this.gatewayLabel.Location = new System.Drawing.Point(12, 59);
+            this.gatewayLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.gatewayLabel.Name = "gatewayLabel";
+            this.gatewayLabel.Size = new System.Drawing.Size(99, 17);
+            this.gatewayLabel.TabIndex = 15;
+            this.gatewayLabel.Text = "Gateway URL:";
             // 
             // namespaceLabel
             // 
@@ -1681,7 +1681,7 @@ namespace Quatevex.ODBC.Cognos {
             // 
             this.databasePage.Controls.Add(this.isDataModuleOracleBased_Checkbox);
             this.databasePage.Controls.Add(this.packageSearchPathIcon);
-            this.databasePage.Controls.Add(this.rportFolderLabel);
+            this.databasePage.Controls.Add(this.reportFolderLabel);
             this.databasePage.Controls.Add(this.dsConnGridView);
             this.databasePage.Controls.Add(this.reportFolderGridView);
             this.databasePage.Controls.Add(this.dsConnSearchPathLabel);
@@ -1722,15 +1722,15 @@ namespace Quatevex.ODBC.Cognos {
             this.packageSearchPathIcon.TabStop = false;
             this.packageSearchPathIcon.Click += new System.EventHandler(this.packageSearchPathIcon_Click);
             // 
-            // rportFolderLabel
+            // reportFolderLabel
             // 
-            this.rportFolderLabel.AutoSize = true;
-            this.rportFolderLabel.Location = new System.Drawing.Point(4, 330);
-            this.rportFolderLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.rportFolderLabel.Name = "rportFolderLabel";
-            this.rportFolderLabel.Size = new System.Drawing.Size(281, 17);
-            this.rportFolderLabel.TabIndex = 8;
-            this.rportFolderLabel.Text = "Report folder to database schema mapping";
+            this.reportFolderLabel.AutoSize = true;
+            this.reportFolderLabel.Location = new System.Drawing.Point(4, 330);
+            this.reportFolderLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.reportFolderLabel.Name = "reportFolderLabel";
+            this.reportFolderLabel.Size = new System.Drawing.Size(281, 17);
+            this.reportFolderLabel.TabIndex = 8;
+            this.reportFolderLabel.Text = "Report folder to database schema mapping";
             // 
             // dsConnGridView
             // 
@@ -1773,7 +1773,7 @@ namespace Quatevex.ODBC.Cognos {
             // reportFolderGridView
             // 
             this.reportFolderGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.reportFolderGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.fdlNameColumn, this.fdlSearchPahtColumn, this.fdlSearchPathIcon, this.fdlSubFolders});
+            this.reportFolderGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.fdlNameColumn, this.fdlSearchPathColumn, this.fdlSearchPathIcon, this.fdlSubFolders});
             this.reportFolderGridView.Enabled = false;
             this.reportFolderGridView.Location = new System.Drawing.Point(9, 356);
             this.reportFolderGridView.Margin = new System.Windows.Forms.Padding(4);
@@ -1793,12 +1793,12 @@ namespace Quatevex.ODBC.Cognos {
             this.fdlNameColumn.Name = "fdlNameColumn";
             this.fdlNameColumn.Width = 204;
             // 
-            // fdlSearchPahtColumn
+            // fdlSearchPathColumn
             // 
-            this.fdlSearchPahtColumn.HeaderText = "Report Folder Search Path";
-            this.fdlSearchPahtColumn.MinimumWidth = 9;
-            this.fdlSearchPahtColumn.Name = "fdlSearchPahtColumn";
-            this.fdlSearchPahtColumn.Width = 370;
+            this.fdlSearchPathColumn.HeaderText = "Report Folder Search Path";
+            this.fdlSearchPathColumn.MinimumWidth = 9;
+            this.fdlSearchPathColumn.Name = "fdlSearchPathColumn";
+            this.fdlSearchPathColumn.Width = 370;
             // 
             // fdlSearchPathIcon
             // 

@@ -407,7 +407,7 @@ namespace Quatevex.ODBC.MicroStrategy
             this.databasePage = new System.Windows.Forms.TabPage();
             this.reportFolderGridView = new System.Windows.Forms.DataGridView();
             this.fdlNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.fdlPahtColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fdlPathColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.fdlSubFolders = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.reportFoldersLabel = new System.Windows.Forms.Label();
             this.databaseGridView = new System.Windows.Forms.DataGridView();
@@ -494,7 +494,7 @@ namespace Quatevex.ODBC.MicroStrategy
             this.reportFolderGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.reportFolderGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.fdlNameColumn,
-            this.fdlPahtColumn,
+            this.fdlPathColumn,
             this.fdlSubFolders});
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
@@ -525,11 +525,11 @@ namespace Quatevex.ODBC.MicroStrategy
             this.fdlNameColumn.Name = "fdlNameColumn";
             this.fdlNameColumn.Width = 190;
             // 
-            // fdlPahtColumn
+            // fdlPathColumn
             // 
-            this.fdlPahtColumn.HeaderText = "Report Folder Path";
-            this.fdlPahtColumn.Name = "fdlPahtColumn";
-            this.fdlPahtColumn.Width = 400;
+            this.fdlPathColumn.HeaderText = "Report Folder Path";
+            this.fdlPathColumn.Name = "fdlPathColumn";
+            this.fdlPathColumn.Width = 400;
             // 
             // fdlSubFolders
             // 
@@ -918,7 +918,7 @@ namespace Quatevex.ODBC.MicroStrategy
         private System.Windows.Forms.Label reportFoldersLabel;
         private System.Windows.Forms.DataGridView reportFolderGridView;
         private System.Windows.Forms.DataGridViewTextBoxColumn fdlNameColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn fdlPahtColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn fdlPathColumn;
         private System.Windows.Forms.DataGridViewCheckBoxColumn fdlSubFolders;
         private System.Windows.Forms.DataGridViewTextBoxColumn DatabaseColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn ProjectColumn;

@@ -52,7 +52,7 @@ namespace Quatevex.ODBC.Cognos
 		/// Value that will be used when generating the Schema attribute associated with the database. Possible values are "package" (uses package value that exists for each database object) or "model" (uses Oracle schema name of the object in the model package being reported on)
 		/// </summary>
 		[XmlAttribute ("mapSchemaFrom")]
-		public string MapSchemeFrom = PACKAGE;
+		public string MapSchemaFrom = PACKAGE;
 
 		[XmlElement ("setting")]
 		public List<Setting> Settings;
@@ -89,7 +89,7 @@ namespace Quatevex.ODBC.Cognos
 			Namespaces = DataSources.ReadAttribute (eServer, "namespaces", "", true);
 			AuthenClass = DataSources.ReadAttribute (eServer, "authenticationClass", AUTHEN_CLASS_DEFAULT, true);
 			CalculationsTableName = DataSources.ReadAttribute (eServer, "calculationsTableName", ver <= 3.1m ? _CALCULATIONS_ : (ver <=4 ? AAA_CALCULATIONS : CALCULATIONS), true);
-			MapSchemeFrom = DataSources.ReadAttribute (eServer, "mapSchemaFrom", ver == 3.0m ? MODEL : PACKAGE, true);
+			MapSchemaFrom = DataSources.ReadAttribute (eServer, "mapSchemaFrom", ver == 3.0m ? MODEL : PACKAGE, true);
 			PrependFolderName = DataSources.ReadAttribute (eServer, "prependFolderName", "false", true);
 
 			//Databases
@@ -124,7 +124,7 @@ namespace Quatevex.ODBC.Cognos
 			server.Dispatchers = Dispatchers;
 			server.Namespaces = Namespaces;
 			server.AuthenClass = AuthenClass;
-			server.MapSchemeFrom = MapSchemeFrom;
+			server.MapSchemaFrom = MapSchemaFrom;
 			server.PrependFolderName = PrependFolderName;
 			server.AutoReconnect = AutoReconnect;
 			server.CalculationsTableName = CalculationsTableName;

@@ -28,7 +28,7 @@ namespace Quatevex.ODBC.Tests
                     Ui.Get<TextBox>(form, "authenClassBox").Text = "my.Authentication";
                     Ui.Get<TextBox>(form, "calculationsTableTxt").Text = "MY_CALCULATIONS";
                     Ui.Get<TextBox>(form, "linkColumnTextBox").Text = "MY_LINK";
-                    Ui.Get<RadioButton>(form, "msfModelRadioButon").Checked = true;
+                    Ui.Get<RadioButton>(form, "msfModelRadioButton").Checked = true;
                     Ui.Get<CheckBox>(form, "autoReconnectCheckBox").Checked = true;
                     Ui.Click(form, "myOKButton");
                 }),
