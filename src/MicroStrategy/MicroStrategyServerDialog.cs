@@ -157,15 +157,15 @@ namespace Quatevex.ODBC.MicroStrategy
             {
                 int i = databaseGridView.CurrentCell.RowIndex;
                 String databaseName = (String)databaseGridView.Rows[i].Cells[0].Value;
-                String packageName = (String)databaseGridView.Rows[i].Cells[1].Value;
+                String projectName = (String)databaseGridView.Rows[i].Cells[1].Value;
 
                 if (i >= server.Databases.Count)
                 {
-                    if (!String.IsNullOrWhiteSpace(databaseName) && !String.IsNullOrWhiteSpace(packageName))
+                    if (!String.IsNullOrWhiteSpace(databaseName) && !String.IsNullOrWhiteSpace(projectName))
                     {
                         database = new MicroStrategyDatabase();
                         database.Name = databaseName;
-                        database.Project = packageName;
+                        database.Project = projectName;
                         server.Databases.Add(database);
 
                         reportFolderGridView.Enabled = true;
@@ -173,12 +173,12 @@ namespace Quatevex.ODBC.MicroStrategy
                 }
                 else
                 {
-                    if (String.IsNullOrWhiteSpace(databaseName) && !String.IsNullOrWhiteSpace(packageName))
+                    if (String.IsNullOrWhiteSpace(databaseName) && !String.IsNullOrWhiteSpace(projectName))
                     {
                         MessageBox.Show("Please enter a valid database name in row " + (i + 1) + ".", "Error"
                             , MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
-                    else if (!String.IsNullOrWhiteSpace(databaseName) && String.IsNullOrWhiteSpace(packageName))
+                    else if (!String.IsNullOrWhiteSpace(databaseName) && String.IsNullOrWhiteSpace(projectName))
                     {
                         MessageBox.Show("Please enter a valid project name in row " + (i + 1) + ".", "Error"
                             , MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -186,7 +186,7 @@ namespace Quatevex.ODBC.MicroStrategy
                     else
                     {
                         database.Name = databaseName;
-                        database.Project = packageName;
+                        database.Project = projectName;
                     }
                 }
             }
@@ -199,29 +199,29 @@ namespace Quatevex.ODBC.MicroStrategy
                 int i = reportFolderGridView.CurrentCell.RowIndex;
 
                 String schemaName = (String)reportFolderGridView.Rows[i].Cells[0].Value;
-                String packagePath = (String)reportFolderGridView.Rows[i].Cells[1].Value;
+                String folderPath = (String)reportFolderGridView.Rows[i].Cells[1].Value;
                 String includeSubFolders = ((Boolean)((DataGridViewCheckBoxCell)reportFolderGridView.Rows[i].Cells[2]).EditedFormattedValue) ? "true" : "false";
 
                 if (i >= database.ReportFolders.Count)
                 {
-                    if (!String.IsNullOrWhiteSpace(schemaName) && !String.IsNullOrWhiteSpace(packagePath))
+                    if (!String.IsNullOrWhiteSpace(schemaName) && !String.IsNullOrWhiteSpace(folderPath))
                     {
                         database.ReportFolders.Add(new ReportFolder
                         {
                             Name = schemaName,
-                            Path = packagePath,
+                            Path = folderPath,
                             IncludeSubFolders = includeSubFolders
                         });
                     }
                 }
                 else
                 {
-                    if (String.IsNullOrWhiteSpace(schemaName) && !String.IsNullOrWhiteSpace(packagePath))
+                    if (String.IsNullOrWhiteSpace(schemaName) && !String.IsNullOrWhiteSpace(folderPath))
                     {
                         MessageBox.Show("Please enter a valid schema name in row " + (i + 1) + ".", "Error"
                             , MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
-                    else if (!String.IsNullOrWhiteSpace(schemaName) && String.IsNullOrWhiteSpace(packagePath))
+                    else if (!String.IsNullOrWhiteSpace(schemaName) && String.IsNullOrWhiteSpace(folderPath))
                     {
                         MessageBox.Show("Please enter a valid report folder path in row " + (i + 1) + ".", "Error"
                             , MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -229,7 +229,7 @@ namespace Quatevex.ODBC.MicroStrategy
                     else
                     {
                         database.ReportFolders[i].Name = schemaName;
-                        database.ReportFolders[i].Path = packagePath;
+                        database.ReportFolders[i].Path = folderPath;
                         database.ReportFolders[i].IncludeSubFolders = includeSubFolders;
                     }
                 }

@@ -13,11 +13,11 @@ namespace Quatevex.ODBC
         public static PerformanceLog loadProperties(string content)
         {
             var instance = new PerformanceLog();
-            foreach (string sv in content.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None))
+            foreach (string line in content.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None))
             {
                 // ignore comment
-                if (sv.StartsWith("#")) { continue; }
-                string[] nameValue = sv.Split('=');
+                if (line.StartsWith("#")) { continue; }
+                string[] nameValue = line.Split('=');
                 if (nameValue[0].Trim().Equals("session", StringComparison.CurrentCultureIgnoreCase))
                 {
                     if (nameValue[1].Trim().Equals("true", StringComparison.CurrentCultureIgnoreCase))
