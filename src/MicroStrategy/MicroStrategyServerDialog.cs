@@ -126,7 +126,6 @@ namespace Quatevex.ODBC.MicroStrategy
             reportFolderGridView.CellValueChanged -= new DataGridViewCellEventHandler(ReportFolderGridView_CellValueChanged);
             try
             {
-                String databaseSelect = (String)databaseGridView.CurrentCell.OwningRow.Cells[0].Value;
                 int i = databaseGridView.CurrentCell.RowIndex;
                 if (i >= server.Databases.Count)
                 {
@@ -200,7 +199,7 @@ namespace Quatevex.ODBC.MicroStrategy
 
                 String schemaName = (String)reportFolderGridView.Rows[i].Cells[0].Value;
                 String folderPath = (String)reportFolderGridView.Rows[i].Cells[1].Value;
-                String includeSubFolders = ((Boolean)((DataGridViewCheckBoxCell)reportFolderGridView.Rows[i].Cells[2]).EditedFormattedValue) ? "true" : "false";
+                String includeSubFolders = ((Boolean)reportFolderGridView.Rows[i].Cells[2].EditedFormattedValue) ? "true" : "false";
 
                 if (i >= database.ReportFolders.Count)
                 {

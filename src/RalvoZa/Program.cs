@@ -35,7 +35,7 @@ namespace Quatevex.ODBC
                 {
                     if (MessageBox.Show(
                             String.Format("There are {0} servers defined in \"{1}\", only the first server \"{2}\" will be kept and others will be removed.\n\nClick on Yes to proceed or No to close.\n\nYou can edit \"{2}\" in notepad by moving the server that you want to keep to the top and return to this configuration tool.",
-                                dataSources.Servers.Count, pathDataSourceConfigXml.ToString(), dataSources.Servers[0].Name),
+                                dataSources.Servers.Count, pathDataSourceConfigXml, dataSources.Servers[0].Name),
                             "Warning", MessageBoxButtons.YesNo) == DialogResult.No)
                     { exit(); }
                     else
